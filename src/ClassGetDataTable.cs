@@ -44,7 +44,7 @@ namespace DragRace
             }
         }
 
-        private static DataTable dt(string cmd, params SQLiteParameter[] parameters)
+        public static DataTable dt(string cmd, params SQLiteParameter[] parameters)
         {
             using (SQLiteConnection conn = new SQLiteConnection())
             {
