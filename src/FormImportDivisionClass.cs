@@ -268,7 +268,7 @@ namespace DragRace
             // These names must match the aliases selected in ImportoKlasat. A renamed alias gives
             // a null column here and throws.
             dataGridViewDivisioniKlasa.Columns["Bibo"].HeaderText = "No";
-            dataGridViewDivisioniKlasa.Columns["type"].HeaderText = "Type";
+            dataGridViewDivisioniKlasa.Columns["Type"].HeaderText = "Type";
             dataGridViewDivisioniKlasa.Columns["RunTime"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewDivisioniKlasa.Columns["Bibo"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewDivisioniKlasa.Columns["Class"].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
