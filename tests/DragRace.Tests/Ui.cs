@@ -15,6 +15,15 @@ namespace DragRace.Tests
     /// </summary>
     static class Ui
     {
+        private static readonly HashSet<Action<Form>> optional = new HashSet<Action<Form>>();
+
+        /// <summary>An answer for a dialog that may not open (the last ones in a run).</summary>
+        public static Action<Form> Optional(Action<Form> answer)
+        {
+            optional.Add(answer);
+            return answer;
+        }
+
         public static void Run(Action body, params Action<Form>[] answers)
         {
             Exception error = null;
@@ -73,7 +82,7 @@ namespace DragRace.Tests
                 {
                     form.Dispose();
                 }
-                if (error == null && queue.Count > 0)
+                if (error == null && queue.Any(answer => !optional.Contains(answer)))
                 {
                     error = new Exception(queue.Count + " dialog(s) never opened");
                 }
