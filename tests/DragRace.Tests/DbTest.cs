@@ -8,18 +8,24 @@ using System.Windows.Forms;
 namespace DragRace.Tests
 {
     /// <summary>
-    /// Each test gets a new database and working folder; the main window creates the tables when
-    /// it loads, as the program does.
+    /// Each test gets a new database; the main window creates the tables when it loads, as the
+    /// program does. The working folder, where the program writes its XML files, stays from test
+    /// to test: Mono's file dialog opens the folder that it used last and stops at one that is gone.
     /// </summary>
     public abstract class DbTest : IDisposable
     {
-        protected readonly string dir = Path.Combine(Path.GetTempPath(), "DragRace" + Guid.NewGuid().ToString("N"));
+        protected static readonly string dir = Path.Combine(Path.GetTempPath(), "DragRaceTests");
+        private readonly string db = Path.Combine(dir, Guid.NewGuid().ToString("N"));
         private readonly string oldDirectory = Environment.CurrentDirectory;
 
         protected DbTest()
         {
-            Directory.CreateDirectory(dir);
-            AppDomain.CurrentDomain.SetData("DataDirectory", dir);
+            Directory.CreateDirectory(db);
+            foreach (string written in Directory.GetFiles(dir, "*.xml"))
+            {
+                File.Delete(written);
+            }
+            AppDomain.CurrentDomain.SetData("DataDirectory", db);
             Environment.CurrentDirectory = dir;
             ClassAccessDbQueries.ExecuteNonQuery(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DragRace.sql")));
         }
@@ -27,7 +33,7 @@ namespace DragRace.Tests
         public void Dispose()
         {
             Environment.CurrentDirectory = oldDirectory;
-            Directory.Delete(dir, true);
+            Directory.Delete(db, true);
         }
 
         protected static void Sql(string sql, params object[] values)

@@ -129,7 +129,7 @@ namespace DragRace.Tests
         {
             SeedImported();
             Sql("INSERT INTO Resultatet (NR1, TT1, Fitues1, NR2, TT2, Fitues2, Divisioni, Klasa, Raundi) VALUES (11, '08.050', 'Y', 22, '08.400', 'N', 'Pro', 'A', 0)");
-            string file = Path.Combine(dir, "results.xlsx");
+            string file = Path.Combine(dir, Guid.NewGuid() + ".xlsx");
             WithMain(main => Ui.Press(main, "buttonExport"),
                 Ui.ChooseFile(file, "Save"),
                 // Opening the saved file needs a desktop program, which a bare machine lacks.

@@ -90,7 +90,7 @@ namespace DragRace.Tests
             thread.IsBackground = true;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromSeconds(60)))
+            if (!thread.Join(TimeSpan.FromSeconds(20)))
             {
                 throw new TimeoutException("The screens did not close");
             }
