@@ -191,10 +191,9 @@ namespace DragRace
             new FormImportDivisionClass().ShowDialog();
             if (NdryshoRaundin == "Y")
             {
-                FillDivisioniKlasa();
                 // The import writes its start list as round 0.
                 textBoxRaundi.Text = "0";
-                Rifresko();
+                FillDivisioniKlasa();
                 NdryshoRaundin = "N";
             }
         }
