@@ -155,8 +155,9 @@ namespace DragRace
         }
 
         /// <summary>
-        /// Returns "1" or "2" for the lane with the lower time. It returns empty when both texts
-        /// are equal or both fail to parse.
+        /// Returns "1" or "2" for the lane with the lower time; a lane whose time fails to parse
+        /// loses to a lane with a time. It returns empty when both texts are equal or both fail
+        /// to parse.
         /// </summary>
         public static string KalkuloFituesin(string TT1, string TT2)
         {
@@ -193,7 +194,7 @@ namespace DragRace
             }
             else
             {
-                if (dt1 > dt2)
+                if (tt1b == null || (tt2b != null && dt1 > dt2))
                 {
                     Fitues = "2";
                 }

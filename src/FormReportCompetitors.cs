@@ -68,12 +68,17 @@ namespace DragRace
         /// </summary>
         private void printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // Mono's printing takes the page's hundredths of an inch as points, and keeps the
+            // scale from page to page; scaled back once, the page fits the paper.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                e.Graphics.ResetTransform();
+                e.Graphics.ScaleTransform(0.72F, 0.72F);
+            }
             using (Font fontTitulli = new Font("Segoe UI", 14F, FontStyle.Bold))
             using (Font fontBold = new Font("Segoe UI", 9F, FontStyle.Bold))
             using (Font font = new Font("Segoe UI", 9F))
-            using (StringFormat format = new StringFormat(StringFormatFlags.NoWrap))
             {
-                format.Trimming = StringTrimming.EllipsisCharacter;
                 Rectangle m = e.MarginBounds;
                 float h = font.GetHeight(e.Graphics);
                 float y = m.Top;
@@ -84,7 +89,7 @@ namespace DragRace
                 y += h;
                 e.Graphics.DrawString("Number of Comp.: " + dtListaGaruese.Rows.Count, fontBold, Brushes.Black, m.Left, y);
                 y += 2 * h;
-                PrintRow(e.Graphics, titujt, fontBold, format, m, y, h);
+                PrintRow(e.Graphics, titujt, fontBold, m, y);
                 y += h;
 
                 while (rreshtiPrintimit < dtListaGaruese.Rows.Count)
@@ -95,7 +100,7 @@ namespace DragRace
                         return;
                     }
                     DataRow row = dtListaGaruese.Rows[rreshtiPrintimit];
-                    PrintRow(e.Graphics, Array.ConvertAll(kolonat, k => row[k].ToString()), font, format, m, y, h);
+                    PrintRow(e.Graphics, Array.ConvertAll(kolonat, k => row[k].ToString()), font, m, y);
                     rreshtiPrintimit++;
                     y += h;
                 }
@@ -104,13 +109,22 @@ namespace DragRace
             }
         }
 
-        private static void PrintRow(Graphics g, string[] values, Font font, StringFormat format, Rectangle m, float y, float h)
+        /// <summary>
+        /// Draws each value at its point in its column, cut to the column's width (Mono's printing
+        /// draws nothing for a string given a layout rectangle, and no clipped string).
+        /// </summary>
+        private static void PrintRow(Graphics g, string[] values, Font font, Rectangle m, float y)
         {
             float x = m.Left;
             for (int i = 0; i < values.Length; i++)
             {
                 float w = m.Width * gjeresite[i];
-                g.DrawString(values[i], font, Brushes.Black, new RectangleF(x, y, w, h), format);
+                string text = values[i];
+                while (text.Length > 0 && g.MeasureString(text, font).Width > w)
+                {
+                    text = text.Substring(0, text.Length - 1);
+                }
+                g.DrawString(text, font, Brushes.Black, x, y);
                 x += w;
             }
         }

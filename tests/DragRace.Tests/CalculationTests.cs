@@ -39,7 +39,9 @@ namespace DragRace.Tests
         [InlineData("1:02.000", "59.000", "2")]
         [InlineData("7.400", "7.400", "")]
         [InlineData("DNF", "RL", "")]
-        public void KalkuloFituesinGivesTheLowerTimesLaneAndNoneOnATie(string tt1, string tt2, string expected)
+        [InlineData("8.050", "", "1")]
+        [InlineData("DNF", "8.050", "2")]
+        public void KalkuloFituesinGivesTheLowerReadableTimesLaneAndNoneOnATie(string tt1, string tt2, string expected)
         {
             Assert.Equal(expected, ClassKalkulimet.KalkuloFituesin(tt1, tt2));
         }
