@@ -89,7 +89,16 @@ namespace DragRace
             conn.Open();
             cmd.Connection = conn;
 
-            reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            try
+            {
+                reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+            }
+            catch
+            {
+                // No reader owns the connection yet, so it is closed here.
+                conn.Dispose();
+                throw;
+            }
             return reader;
         }
 

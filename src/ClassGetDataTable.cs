@@ -291,7 +291,7 @@ namespace DragRace
                 }
                 else
                 {
-                    result = new DateTime((DateTime.Now.Year + 1), DateTime.Now.Month, DateTime.Now.Day);
+                    result = DateTime.Today.AddYears(1);
                 }
                 dr["KohaNeDateTime"] = result;
             }
@@ -305,13 +305,13 @@ namespace DragRace
         }
 
         /// <summary>
-        /// A class containing "All" removes the class filter. The round is bound as text and cast
+        /// The class "All" removes the class filter. The round is bound as text and cast
         /// to a number. Newest rows come first.
         /// </summary>
         public static DataTable ResultatetRaundi(string roundi, string divisioni, string klasa)
         {
 
-            if (klasa.Contains("All"))
+            if (klasa == "All")
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET1, TT1, Speed1, Fitues1, NR2,RT2, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Raundi=CAST(@roundi AS NUMERIC) and Divisioni=@divisioni Order by ID_Resultatet desc";
@@ -330,12 +330,12 @@ namespace DragRace
         }
 
         /// <summary>
-        /// A class containing "All" removes the class filter. This list includes ET118/ET218.
+        /// The class "All" removes the class filter. This list includes ET118/ET218.
         /// </summary>
         public static DataTable ResultatetDivisioni(string divisioni, string klasa)
         {
 
-            if (klasa.Contains("All"))
+            if (klasa == "All")
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET118,ET1, TT1, Speed1, Fitues1, NR2,RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Divisioni=@divisioni Order by ID_Resultatet desc";
@@ -491,14 +491,14 @@ namespace DragRace
                 }
                 else
                 {
-                    dt1 = new DateTime((DateTime.Now.Year + 1), DateTime.Now.Month, DateTime.Now.Day,0,0,0);
+                    dt1 = DateTime.Today.AddYears(1);
                 }
                 if (DateTime.TryParseExact(dr["TT2"].ToString(), format, null, System.Globalization.DateTimeStyles.None, out dt2))
                 {
                 }
                 else
                 {
-                    dt2 = new DateTime((DateTime.Now.Year + 1), DateTime.Now.Month, DateTime.Now.Day , 0,0,0);
+                    dt2 = DateTime.Today.AddYears(1);
                 }
                 if (dt1 > dt2)
                 {

@@ -16,8 +16,8 @@ namespace DragRace
         /// Returns finish minus start. Stamps are padded to HH:mm:ss.fff: 9 characters gets "00:"
         /// and 11 characters gets "0". The 9-character check runs first, so its 12-character result
         /// is not padded again. For example 12:00:05.100 to 12:00:12.345 gives "07.245". A minute
-        /// or more gives mm:ss.fff with the hours dropped. A finish that is not after the start
-        /// gives "00.000".
+        /// or more gives mm:ss.fff with the hours dropped. A finish that is not after the start,
+        /// or a start that cannot be read, gives "00.000".
         /// </summary>
         public static string KalkuloKohen(string KohaNeStart, string KohaNeCake)
         {
@@ -48,6 +48,10 @@ namespace DragRace
             if (DateTime.TryParseExact(KohaNeStart, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt1))
             {
             }
+            else
+            {
+                dt1 = DateTime.MaxValue;
+            }
 
             int result = DateTime.Compare(dt2, dt1);
             if (result > 0)
@@ -70,7 +74,8 @@ namespace DragRace
         }
         /// <summary>
         /// Same padding as KalkuloKohen, but the result is always ss.fff, for example 0.412 s gives
-        /// "00.412". A finish that is not after the start gives "RL".
+        /// "00.412". A finish that is not after the start, or a start that cannot be read, gives
+        /// "RL".
         /// </summary>
         public static string KalkuloKohenRL(string KohaNeStart, string KohaNeCake)
         {
@@ -101,6 +106,10 @@ namespace DragRace
             if (DateTime.TryParseExact(KohaNeStart, format, CultureInfo.InvariantCulture, DateTimeStyles.None, out dt1))
             {
             }
+            else
+            {
+                dt1 = DateTime.MaxValue;
+            }
 
             int result = DateTime.Compare(dt2, dt1);
             if (result > 0)
@@ -116,9 +125,9 @@ namespace DragRace
 
         /// <summary>
         /// Distanca is in metres and must be an integer up to 32767; it is read before the try, so
-        /// a bad setting throws to the caller. Times containing 'R' or empty times give an empty
-        /// string. Example: 402 m in 10.000 s gives 0.402 / (10 × 0.00027778) ≈ 144.7, shown as
-        /// "145".
+        /// a bad setting throws to the caller. Times containing 'R', empty times and times that do
+        /// not read as a time above zero give an empty string. Example: 402 m in 10.000 s gives
+        /// 0.402 / (10 × 0.00027778) ≈ 144.7, shown as "145".
         /// </summary>
         public static string KalkuloShpejtesin(string Koha)
         {
@@ -138,7 +147,10 @@ namespace DragRace
 
                 double seksE = Math.Round((double)dateTimeStr.TimeOfDay.TotalSeconds, 5); ;
                 double KMto = Math.Round((double)dist * 0.001 / ((double)seksE * 0.00027778), 5);
-                Speed = Math.Round(KMto,0).ToString();
+                if (seksE > 0)
+                {
+                    Speed = Math.Round(KMto,0).ToString();
+                }
              }
             }
            

@@ -21,7 +21,7 @@ namespace DragRace
         {
             try
             {
-                System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter("C:\\\\DragRace\\\\DragRace.xml", System.Text.Encoding.UTF8);
+                using System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter("C:\\\\DragRace\\\\DragRace.xml", System.Text.Encoding.UTF8);
                 // Passing true writes standalone="yes" in the XML declaration.
                 writer.WriteStartDocument(true);
                 // Indentation takes effect from the next element, so the declaration is
@@ -339,7 +339,7 @@ namespace DragRace
         {
             if (Qiftet.Rows.Count > 0)
             {
-                System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(System.Configuration.ConfigurationManager.AppSettings["XmlLocalFileQiftet"].ToString(), System.Text.Encoding.UTF8);
+                using System.Xml.XmlTextWriter writer = new System.Xml.XmlTextWriter(System.Configuration.ConfigurationManager.AppSettings["XmlLocalFileQiftet"].ToString(), System.Text.Encoding.UTF8);
                 writer.WriteStartDocument(true);
                 writer.Formatting = System.Xml.Formatting.Indented;
                 writer.Indentation = 2;

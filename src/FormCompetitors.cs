@@ -428,9 +428,8 @@ namespace DragRace
             if (file.ShowDialog() == DialogResult.OK)
             {
                 filePath = file.FileName;
-                fileExt = Path.GetExtension(filePath);
-                // CompareTo is case-sensitive here, so a file ending in ".XLSX" takes the warning
-                // branch.
+                // Lower case, so a file ending in ".XLSX" is taken as well.
+                fileExt = Path.GetExtension(filePath).ToLowerInvariant();
                 if (fileExt.CompareTo(".xls") == 0 || fileExt.CompareTo(".xlsx") == 0)
                 {
                     try
@@ -454,15 +453,15 @@ namespace DragRace
 
         /// <summary>
         /// Reads only the sheet named Sheet1. .xls uses the Jet provider and anything else the ACE
-        /// provider. Any read failure is swallowed and leaves the table empty, so the import then
-        /// inserts nothing.
+        /// provider. A read failure is shown and leaves the table empty, so the import then inserts
+        /// nothing.
         /// </summary>
         public DataTable ReadExcel(string fileName, string fileExt)
         {
             string conn = string.Empty;
             DataTable dtexcel = new DataTable();
             if (fileExt.CompareTo(".xls") == 0)
-                conn = @"provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties='Excel 8.0;HRD=Yes;IMEX=1';";
+                conn = @"provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + fileName + ";Extended Properties='Excel 8.0;HDR=NO;IMEX=1';";
             else
                 conn = @"Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + fileName + ";Extended Properties='Excel 12.0;HDR=NO';";
             using (OleDbConnection con = new OleDbConnection(conn))
@@ -472,15 +471,18 @@ namespace DragRace
                     OleDbDataAdapter oleAdpt = new OleDbDataAdapter("select * from [Sheet1$]", con); //here we read data from sheet1  
                     oleAdpt.Fill(dtexcel); //fill excel data into dataTable  
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show("Problems with reading the Excel file! " + ex.Message, "Drag", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                }
             }
             return dtexcel;
         }
 
         /// <summary>
         /// Columns 0 to 3 are number, name, make and type, and every imported row gets division and
-        /// class ID 1. The first row is skipped as the header: the .xlsx connection uses HDR=NO, so
-        /// the headings arrive as data. A failing row shows a message and the loop goes on with the
+        /// class ID 1. The first row is skipped as the header: both connections use HDR=NO, so the
+        /// headings arrive as data. A failing row shows a message and the loop goes on with the
         /// next one.
         /// </summary>
         private void InsertToDatabase(DataTable dt)

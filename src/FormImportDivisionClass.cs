@@ -104,7 +104,7 @@ namespace DragRace
 
            // Turns "All" back into the "%" wildcard. That wildcard is what the queries use and
            // what is stored in DivisioniKlasa, while "All" is kept only for the message.
-           if (DVKlasa.Contains("All"))
+           if (DVKlasa == "All")
            {
                 DVKlasa = "%";
                 DVClassB = "All";
@@ -202,7 +202,7 @@ namespace DragRace
                     conn.ConnectionString = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
 
 
-                    // Both filters match anywhere in the name, so "%" matches every division or
+                    // Both filters match the whole name, as the delete does, and "%" matches every
                     // class. Every row gets RunTime '0.000', which becomes the TT of the new
                     // start-list entries.
                     string query = @"Select 
@@ -217,9 +217,9 @@ namespace DragRace
                                                                             Inner Join Division d on c.ID_Division=d.ID_Division)
                                                                             Inner Join  Class k on k.ID_Class=c.ID_Class)
                                                                             Where 
-                                                                                d.Division Like '%' || @div || '%'
+                                                                                d.Division = @div
                                                                                  AND 
-                                                                                Class like '%' || @klasa || '%'
+                                                                                (Class = @klasa OR @klasa = '%')
                                                                                 ";
 
                     SQLiteCommand com = new SQLiteCommand(query, conn);

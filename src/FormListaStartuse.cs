@@ -147,9 +147,8 @@ namespace DragRace
                     }
                 }
             }
-            // The form closes even when the number is empty or the save failed, after any error
-            // message.
-            this.Close();
+            // The form closes only after a save; with an empty number or a failed save it stays
+            // open, so the entry can be corrected.
         }
     }
 }

@@ -185,6 +185,7 @@ namespace DragRace
           ClassAccessDbQueries.ExecuteNonQuery("Update LuckyWinners SET IS_DELETED='Y' Where ID_LACKYWINNER=" + id);
           this.dataGridViewLackyWinner.DataSource = FillLackyWinner();
           this.labelNumri.Text = FillLackyWinner().Rows.Count.ToString();
+          GridViewLackyWinner();
         }
       }
       catch (Exception ex)
@@ -206,6 +207,7 @@ namespace DragRace
       f.ShowDialog();
       this.dataGridViewLackyWinner.DataSource = FillLackyWinner();
       this.labelNumri.Text = FillLackyWinner().Rows.Count.ToString();
+      GridViewLackyWinner();
     }
 
     private void buttonNdrysho_Click(object sender, EventArgs e)
@@ -222,23 +224,25 @@ namespace DragRace
         f.ShowDialog();
         this.dataGridViewLackyWinner.DataSource = FillLackyWinner();
         this.labelNumri.Text = FillLackyWinner().Rows.Count.ToString();
+        GridViewLackyWinner();
       }
-      catch (Exception)
+      catch (Exception ex)
       {
-        MessageBox.Show("Select Competitor!!", "DragRace",
+        MessageBox.Show("Select Competitor!! " + ex.Message, "DragRace",
                 System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
       }
     }
 
     /// <summary>
-    /// This ignores all three filters, and the count includes deleted rows. Editing any filter box
-    /// switches back to the filtered view.
+    /// This ignores all three filters, and the count includes deleted rows, whose flag column is
+    /// shown. Editing any filter box switches back to the filtered view.
     /// </summary>
     private void buttonShowDeleted_Click(object sender, EventArgs e)
     {
       this.dataGridViewLackyWinner.DataSource = FillLackyWinnerAll();
       this.labelNumri.Text = FillLackyWinnerAll().Rows.Count.ToString();
       GridViewLackyWinner();
+      this.dataGridViewLackyWinner.Columns["IS_DELETED"].Visible = true;
     }
 
     private void dataGridViewLackyWinner_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

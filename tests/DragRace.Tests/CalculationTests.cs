@@ -11,7 +11,8 @@ namespace DragRace.Tests
         [InlineData("00:05.100", "00:12.345", "07.245")]
         [InlineData("1:00:00.000", "1:01:05.500", "01:05.500")]
         [InlineData("12:00:09.000", "12:00:08.000", "00.000")]
-        public void KalkuloKohenPadsStampsAndGivesMinutesOrZero(string start, string finish, string expected)
+        [InlineData("", "12:00:08.000", "00.000")]
+        public void KalkuloKohenPadsStampsAndGivesMinutesOrZeroWhenNotAfterOrNoStart(string start, string finish, string expected)
         {
             Assert.Equal(expected, ClassKalkulimet.KalkuloKohen(start, finish));
         }
@@ -20,17 +21,19 @@ namespace DragRace.Tests
         [InlineData("12:00:00.000", "12:00:00.412", "00.412")]
         [InlineData("12:00:00.000", "12:01:05.500", "05.500")]
         [InlineData("12:00:00.000", "11:59:59.950", "RL")]
-        public void KalkuloKohenRLGivesSecondsOrRedLight(string start, string reaction, string expected)
+        [InlineData("", "12:00:00.412", "RL")]
+        public void KalkuloKohenRLGivesSecondsOrRedLightWhenNotAfterOrNoStart(string start, string reaction, string expected)
         {
             Assert.Equal(expected, ClassKalkulimet.KalkuloKohenRL(start, reaction));
         }
 
         [Fact]
-        public void KalkuloShpejtesinGivesKilometresPerHourOverTheDistanceAndNothingForRedLightOrNoTime()
+        public void KalkuloShpejtesinGivesKilometresPerHourOverTheDistanceAndNothingForRedLightOrNoTimeAboveZero()
         {
             Assert.Equal("145", ClassKalkulimet.KalkuloShpejtesin("10.000"));
             Assert.Equal("", ClassKalkulimet.KalkuloShpejtesin("RL"));
             Assert.Equal("", ClassKalkulimet.KalkuloShpejtesin(""));
+            Assert.Equal("", ClassKalkulimet.KalkuloShpejtesin("00.000"));
         }
 
         [Theory]

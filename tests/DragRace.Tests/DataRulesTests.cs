@@ -50,11 +50,11 @@ namespace DragRace.Tests
         {
             SeedCompetitors();
             Sql(@"INSERT INTO Resultatet (NR1, NR2, Divisioni, Klasa, Raundi) VALUES
-                  (11, -1, 'Pro', 'A', 1), (33, -1, 'Pro', 'B', 1), (22, -1, 'Pro', 'A', 2)");
+                  (11, -1, 'Pro', 'Allround', 1), (33, -1, 'Pro', 'B', 1), (22, -1, 'Pro', 'Allround', 2)");
             Assert.Equal(2, ClassGetDataTable.ResultatetRaundi("1", "Pro", "All").Rows.Count);
-            Assert.Equal(11L, ClassGetDataTable.ResultatetRaundi("1", "Pro", "A").Rows.Cast<DataRow>().Single()["NR1"]);
+            Assert.Equal(11L, ClassGetDataTable.ResultatetRaundi("1", "Pro", "Allround").Rows.Cast<DataRow>().Single()["NR1"]);
             Assert.Equal(2, ClassGetDataTable.ResultatetRaundiPrintimNew("1", "Pro", "%").Rows.Count);
-            Assert.Equal("Ana", ClassGetDataTable.ResultatetRaundiPrintimNew("1", "Pro", "A").Rows.Cast<DataRow>().Single()["Emri1"]);
+            Assert.Equal("Ana", ClassGetDataTable.ResultatetRaundiPrintimNew("1", "Pro", "Allround").Rows.Cast<DataRow>().Single()["Emri1"]);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace DragRace.Tests
         public void ImportFromExcelAddsTheRowsUnderTheHeaderToDivisionAndClassOne()
         {
             SeedCompetitors();
-            string file = Path.Combine(dir, Guid.NewGuid() + ".xlsx");
+            string file = Path.Combine(dir, Guid.NewGuid() + ".XLSX");
             using (XLWorkbook workbook = new XLWorkbook())
             {
                 IXLWorksheet sheet = workbook.AddWorksheet("Sheet1");
@@ -42,19 +42,26 @@ namespace DragRace.Tests
         }
 
         [Fact]
-        public void ReadExcelOfAnXlsOrABrokenFileGivesAnEmptyTable()
+        public void ReadExcelTakesTheHeadingsAsDataOnBothConnectionsAndReportsAFileItCannotRead()
         {
+            string file = Path.Combine(dir, Guid.NewGuid() + ".xlsx");
+            using (XLWorkbook workbook = new XLWorkbook())
+            {
+                workbook.AddWorksheet("Sheet1").Cell(1, 1).InsertData(new[] { new object[] { "Number", "Name" }, new object[] { 44, "Dan" } });
+                workbook.SaveAs(file);
+            }
             string broken = Path.Combine(dir, "broken.xlsx");
             File.WriteAllText(broken, "not a workbook");
-            File.WriteAllText(Path.Combine(dir, "old.xls"), "binary");
             Ui.Run(() =>
             {
                 using (FormCompetitors competitors = new FormCompetitors())
                 {
+                    Assert.Equal("Number", competitors.ReadExcel(file, ".xls").Rows[0][0]);
+                    Assert.Equal(2, competitors.ReadExcel(file, ".xlsx").Rows.Count);
                     Assert.Equal(0, competitors.ReadExcel(broken, ".xlsx").Rows.Count);
-                    Assert.Equal(0, competitors.ReadExcel(Path.Combine(dir, "old.xls"), ".xls").Rows.Count);
                 }
-            });
+            },
+            Ui.Answer("OK"));
         }
     }
 }

@@ -84,7 +84,7 @@ namespace DragRace.Tests
         }
 
         [Fact]
-        public void StartListRowsAreAddedAndEditedForTheSelection()
+        public void StartListRowsAreAddedAndEditedForTheSelectionAndNotClosedWithoutANumber()
         {
             SeedImported();
             WithMain(main =>
@@ -99,6 +99,8 @@ namespace DragRace.Tests
             add =>
             {
                 Assert.Equal("0.000", Ui.Get<TextBox>(add, "textBoxTT").Text);
+                Ui.Press(add, "buttonRuaj");
+                Assert.True(add.Visible);
                 Ui.Get<TextBox>(add, "textBoxNr").Text = "44";
                 Ui.Press(add, "buttonRuaj");
             },

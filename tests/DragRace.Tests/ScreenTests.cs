@@ -147,9 +147,11 @@ namespace DragRace.Tests
         }
 
         [Fact]
-        public void ImportWritesTheStartListAtRoundZeroAndTheMainWindowSelectsIt()
+        public void ImportWritesTheStartListOfTheClassByItsWholeNameAtRoundZeroAndTheMainWindowSelectsIt()
         {
             SeedCompetitors();
+            Sql("INSERT INTO Class (Class, ClassDescription, SortOrder) VALUES ('Allround', '', 3), ('Allround Pro', '', 4)");
+            Sql("INSERT INTO Competitors (Bibo, Name, Marke, Type, ID_Division, ID_Class) VALUES (44, 'Dan', 'Opel', 'Astra', 1, 3), (55, 'Eva', 'Fiat', 'Punto', 1, 4)");
             string question = null;
             DataGridView startList = null;
             WithMain(main =>
@@ -157,24 +159,24 @@ namespace DragRace.Tests
                 Ui.Get<TextBox>(main, "textBoxRaundi").Text = "3";
                 Ui.Press(main, "buttonImport");
                 Assert.Equal("0", Ui.Get<TextBox>(main, "textBoxRaundi").Text);
-                Assert.Equal("Pro - A", main.Controls["comboBoxDivisioniKlasa"].Text);
+                Assert.Equal("Pro - Allround", main.Controls["comboBoxDivisioniKlasa"].Text);
                 startList = Ui.Get<DataGridView>(main, "dataGridViewListaStartuese");
-                Assert.Equal(new object[] { 11L, 22L }, startList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nr"].Value));
+                Assert.Equal(new object[] { 44L }, startList.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Nr"].Value));
             },
             import =>
             {
                 ComboBox klasat = Ui.Get<ComboBox>(import, "comboBoxKlasat");
-                klasat.SelectedIndex = klasat.Items.Cast<DataRowView>().ToList().FindIndex(r => r[1].ToString() == "A");
+                klasat.SelectedIndex = klasat.Items.Cast<DataRowView>().ToList().FindIndex(r => r[1].ToString() == "Allround");
                 Ui.Press(import, "buttonOK");
             },
             Ui.Answer("OK", text => question = text));
-            Assert.Equal("You want to import: Pro and A ?", question);
+            Assert.Equal("You want to import: Pro and Allround ?", question);
             Assert.Equal("N", FormMain.NdryshoRaundin);
             DataTable lista = Rows("SELECT Nr, Klasa, Raundi, TT FROM ListaStartuese ORDER BY Nr");
-            Assert.Equal(new object[] { 11L, 22L }, lista.Rows.Cast<DataRow>().Select(r => r["Nr"]));
+            Assert.Equal(new object[] { 44L }, lista.Rows.Cast<DataRow>().Select(r => r["Nr"]));
             Assert.All(lista.Rows.Cast<DataRow>(), r => Assert.Equal(0L, r["Raundi"]));
             DataTable pair = Rows("SELECT Divisioni, Klasa FROM DivisioniKlasa");
-            Assert.Equal(new object[] { "Pro", "A" }, pair.Rows[0].ItemArray);
+            Assert.Equal(new object[] { "Pro", "Allround" }, pair.Rows[0].ItemArray);
         }
     }
 }
