@@ -183,9 +183,7 @@ namespace DragRace
           // This is a soft delete: the row is kept with IS_DELETED='Y', so the filtered list drops
           // it and Show Deleted still lists it.
           ClassAccessDbQueries.ExecuteNonQuery("Update LuckyWinners SET IS_DELETED='Y' Where ID_LACKYWINNER=" + id);
-          this.dataGridViewLackyWinner.DataSource = FillLackyWinner();
-          this.labelNumri.Text = FillLackyWinner().Rows.Count.ToString();
-          GridViewLackyWinner();
+          UpdateLackyWinner();
         }
       }
       catch (Exception ex)
@@ -205,9 +203,7 @@ namespace DragRace
       f.Klasa = this.textBoxKlasa.Text;
       f.Round = this.textBoxRaundi.Text;
       f.ShowDialog();
-      this.dataGridViewLackyWinner.DataSource = FillLackyWinner();
-      this.labelNumri.Text = FillLackyWinner().Rows.Count.ToString();
-      GridViewLackyWinner();
+      UpdateLackyWinner();
     }
 
     private void buttonNdrysho_Click(object sender, EventArgs e)
@@ -222,9 +218,7 @@ namespace DragRace
         FormLuckyWinnerAdd f = new FormLuckyWinnerAdd();
         f.edit = true;      
         f.ShowDialog();
-        this.dataGridViewLackyWinner.DataSource = FillLackyWinner();
-        this.labelNumri.Text = FillLackyWinner().Rows.Count.ToString();
-        GridViewLackyWinner();
+        UpdateLackyWinner();
       }
       catch (Exception ex)
       {
