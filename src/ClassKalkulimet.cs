@@ -132,8 +132,7 @@ namespace DragRace
         public static string KalkuloShpejtesin(string Koha)
         {
 
-            string p = ConfigurationManager.AppSettings["Distanca"].ToString();
-            int dist = Convert.ToInt16(p);
+            int dist = Convert.ToInt16(ConfigurationManager.AppSettings["Distanca"].ToString());
             String Speed=string.Empty;
             try
             {
@@ -141,12 +140,12 @@ namespace DragRace
              {
                 // Needs two-digit seconds and three decimals, for example "09.876".
                 string format = "ss.fff";
-                if (DateTime.TryParseExact(Koha, format, CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime dateTimeStr))
+                if (DateTime.TryParseExact(Koha, format, CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out DateTime kohaNeDateTime))
                 {
                 }
 
-                double seksE = Math.Round((double)dateTimeStr.TimeOfDay.TotalSeconds, 5); ;
-                double KMto = Math.Round((double)dist * 0.001 / ((double)seksE * 0.00027778), 5);
+                double seksE = Math.Round(kohaNeDateTime.TimeOfDay.TotalSeconds, 5);
+                double KMto = Math.Round(dist * 0.001 / (seksE * 0.00027778), 5);
                 if (seksE > 0)
                 {
                     Speed = Math.Round(KMto,0).ToString();

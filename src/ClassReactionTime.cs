@@ -20,23 +20,19 @@ namespace DragRace
         /// </summary>
         public static string[] ParsoResulatet(string teksti)
         {
-            string koha;
-            string Fault;
-            string emri1;
-            string koha1;
+            string shtegu;
             string[] resulatet = new string[3];
 
             String[] array = teksti.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-            foreach (string steString in array)
+            foreach (string rreshti in array)
             {
                 try
                 {
-                    string trimmedde = steString.Trim();
-                    int len = trimmedde.Length;
+                    string trimmedde = rreshti.Trim();
 
                     // Shorter lines are ignored.
-                    if (len > 24)
+                    if (trimmedde.Length > 24)
                     {
                         int searchIndex = trimmedde.IndexOf('.');
                         if (searchIndex > 0)
@@ -46,43 +42,40 @@ namespace DragRace
                             trimmedde = trimmedde.Substring(0, searchIndex + 4);
                         }
                         char[] delimiterChars = { ' ', '\t' };
-                        string[] two = trimmedde.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
-                        string[] one = new string[5];
+                        string[] fushat = trimmedde.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
+                        string[] slotet = new string[5];
                         // Four fields means there is no second field. The rest shift by one and
                         // slot 0 stays null. Fewer than four fields throws and is reported.
-                        if (two.Length < 5)
+                        if (fushat.Length < 5)
                         {
-                            one[0] = two[0].ToString();
-                            one[1] = null;
-                            one[2] = two[1].ToString();
-                            one[3] = two[2].ToString();
-                            one[4] = two[3].ToString();
+                            slotet[0] = fushat[0];
+                            slotet[1] = null;
+                            slotet[2] = fushat[1];
+                            slotet[3] = fushat[2];
+                            slotet[4] = fushat[3];
                         }
                         else
                         {
-                            one = two;
+                            slotet = fushat;
                         }
-                        if (one[0].ToString().Contains("N"))
+                        if (slotet[0].Contains("N"))
                         {
-                            Fault = one[3].ToString();
-                            if (Fault.Contains('1'))
+                            shtegu = slotet[3];
+                            if (shtegu.Contains('1'))
                             {
-                                emri1 = one[1];
-                                koha = one[4];
-                                resulatet[0] = emri1;
-                                resulatet[1] = koha;
+                                resulatet[0] = slotet[1];
+                                resulatet[1] = slotet[4];
                             }
-                            if (Fault.Contains('2'))
+                            if (shtegu.Contains('2'))
                             {
-                                koha1 = one[4];
-                                resulatet[2] = koha1;
+                                resulatet[2] = slotet[4];
                             }
                         }
                     }
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Problems with data parsing !!! Row No:" + steString.ToString() + " " + ex.Message);
+                    MessageBox.Show("Problems with data parsing !!! Row No:" + rreshti + " " + ex.Message);
                 }
 
             }
@@ -100,14 +93,13 @@ namespace DragRace
 
             string[] array = teksti.Split(new string[] { "\n", "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
 
-            foreach (string steString in array)
+            foreach (string rreshti in array)
             {
                 try
                 {
-                    string trimmedde = steString.Trim();
-                    int len = trimmedde.Length;
+                    string trimmedde = rreshti.Trim();
 
-                    if (len > 19)
+                    if (trimmedde.Length > 19)
                     {
                         char[] delimiterChars = { ' ', '\t' };
                         string[] parsual = trimmedde.Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
@@ -143,7 +135,7 @@ namespace DragRace
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show("Problems with data parsing !!! Row No:" + steString.ToString() + " " + ex.Message);
+                    MessageBox.Show("Problems with data parsing !!! Row No:" + rreshti + " " + ex.Message);
                 }
 
             }
