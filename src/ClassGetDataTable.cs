@@ -126,9 +126,7 @@ namespace DragRace
                                           left join  Competitors g1 on r.NR1= g1.Bibo)
                                           left join  Competitors g2 on r.NR2=g2.Bibo)                            
                                           Order by ID_Resultatet desc";
-            DataTable dti = dt(cmd);
-
-            return dti;
+            return dt(cmd);
         }
 
         /// <summary>
@@ -315,16 +313,14 @@ namespace DragRace
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET1, TT1, Speed1, Fitues1, NR2,RT2, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Raundi=CAST(@roundi AS NUMERIC) and Divisioni=@divisioni Order by ID_Resultatet desc";
-                DataTable dti1 = dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni));
-                return dti1;
+                return dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni));
 
             }
             else
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET1, TT1, Speed1, Fitues1, NR2,RT2, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Raundi=CAST(@roundi AS NUMERIC) and Divisioni=@divisioni and Klasa=@klasa Order by ID_Resultatet desc";
-                DataTable dti = dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
-                return dti;
+                return dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
 
             }
         }
@@ -339,15 +335,13 @@ namespace DragRace
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET118,ET1, TT1, Speed1, Fitues1, NR2,RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Divisioni=@divisioni Order by ID_Resultatet desc";
-                DataTable dti = dt(cmd, new SQLiteParameter("@divisioni", divisioni));
-                return dti;
+                return dt(cmd, new SQLiteParameter("@divisioni", divisioni));
             }
             else
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET118,ET1, TT1, Speed1, Fitues1, NR2,RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Divisioni=@divisioni and Klasa=@klasa Order by ID_Resultatet desc";
-                DataTable dti = dt(cmd, new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
-                return dti;
+                return dt(cmd, new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
 
             }
         }
@@ -363,8 +357,7 @@ namespace DragRace
                                           left join  Competitors g1 on r.NR1=g1.Bibo)
                                           left join  Competitors g2 on r.NR2=g2.Bibo) 
                             Where Divisioni=@divisioni Order by ID_Resultatet desc";
-            DataTable dti = dt(cmd, new SQLiteParameter("@divisioni", divisioni));
-            return dti;
+            return dt(cmd, new SQLiteParameter("@divisioni", divisioni));
         }
         /// <summary>
         /// Here a class containing "%" means all classes, not "All".
@@ -376,16 +369,14 @@ namespace DragRace
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET118,ET1, TT1, Speed1, Fitues1, NR2,RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Raundi=CAST(@roundi AS NUMERIC) and Divisioni=@divisioni Order by ID_Resultatet desc";
-                DataTable dti = dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni));
-                return dti;
+                return dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni));
 
             }
             else
             {
                 string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET118,ET1, TT1, Speed1, Fitues1, NR2,RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Raundi=CAST(@roundi AS NUMERIC) and Divisioni=@divisioni and Klasa=@klasa Order by ID_Resultatet desc";
-                DataTable dti = dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
-                return dti;
+                return dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
 
             }
         }
@@ -402,8 +393,7 @@ namespace DragRace
                                           left join  Competitors g1 on r.NR1=g1.Bibo)
                                           left join  Competitors g2 on r.NR2=g2.Bibo) 
                             Where Raundi=CAST(@roundi AS NUMERIC) and Divisioni=@divisioni Order by ID_Resultatet desc";
-                DataTable dti = dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni));
-                return dti;
+                return dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni));
             }
             else
             {
@@ -412,8 +402,7 @@ namespace DragRace
                                           left join  Competitors g1 on r.NR1= g1.Bibo)
                                           left join  Competitors g2 on r.NR2=g2.Bibo)
                             Where Raundi=CAST(@roundi AS NUMERIC) and Divisioni=@divisioni and Klasa=@klasa Order by ID_Resultatet desc";
-                DataTable dti = dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
-                return dti;
+                return dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
 
             }
         }
@@ -427,8 +416,7 @@ namespace DragRace
 
             string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET1,ET118, TT1, Speed1, Fitues1, NR2,RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi From Resultatet
                             Where Raundi=CAST(@roundi AS NUMERIC) and Klasa=@klasa Order by ID_Resultatet desc";
-            DataTable dti = dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@klasa", klasa));
-            return dti;
+            return dt(cmd, new SQLiteParameter("@roundi", roundi), new SQLiteParameter("@klasa", klasa));
         }
 
         /// <summary>
@@ -439,8 +427,7 @@ namespace DragRace
 
             string cmd = @" SELECT ID_Resultatet,NR1, RT1,ET1,ET118, TT1, Speed1, Fitues1, NR2,RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi,ID_Titulli From Resultatet
                             Where ID_Titulli=@idtitulli and Divisioni=@divisioni and Klasa=@klasa Order by ID_Resultatet desc";
-            DataTable dti = dt(cmd, new SQLiteParameter("@idtitulli", idtitulli), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
-            return dti;
+            return dt(cmd, new SQLiteParameter("@idtitulli", idtitulli), new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
         }
         /// <summary>
         /// A class containing "%" means all classes. Rows are ordered by round, then newest first.
@@ -449,13 +436,12 @@ namespace DragRace
         {
             if (klasa.Contains("%"))
             {
-                string cmdii = @" SELECT ID_Resultatet, NR1, g1.Name As Emri1, g1.Marke as Vetura1, RT1,ET118,ET1, TT1, Speed1, Fitues1, NR2,g2.Name As Emri2, g2.Marke as Vetura2, RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi
+                string cmd = @" SELECT ID_Resultatet, NR1, g1.Name As Emri1, g1.Marke as Vetura1, RT1,ET118,ET1, TT1, Speed1, Fitues1, NR2,g2.Name As Emri2, g2.Marke as Vetura2, RT2,ET218, ET2, TT2, Speed2, Fitues2, Divisioni, Klasa, Raundi
                                           From((Resultatet r
                                           left join  Competitors g1 on r.NR1= g1.Bibo)
                                           left join  Competitors g2 on r.NR2=g2.Bibo)
                                           Where Divisioni=@divisioni Order by Raundi desc, ID_Resultatet desc";
-                DataTable dtii = dt(cmdii, new SQLiteParameter("@divisioni", divisioni));
-                return dtii;
+                return dt(cmd, new SQLiteParameter("@divisioni", divisioni));
             }
             else
             { 
@@ -464,8 +450,7 @@ namespace DragRace
                                           left join  Competitors g1 on r.NR1= g1.Bibo)
                                           left join  Competitors g2 on r.NR2=g2.Bibo)
                             Where Divisioni=@divisioni and Klasa=@klasa Order by Raundi desc, ID_Resultatet desc";
-            DataTable dti = dt(cmd, new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
-            return dti;
+            return dt(cmd, new SQLiteParameter("@divisioni", divisioni), new SQLiteParameter("@klasa", klasa));
             }
 
 
