@@ -35,14 +35,14 @@ namespace DragRace
         private Button buttonDelete;
         private TextBox textBoxSearch;
         private Button buttonShto;
-        private Label label2;
+        private Label labelSearch;
         private Button buttonExit;
         private Label labelClass;
         private ComboBox comboBoxClass;
         private Button buttonAddClass;
-        private Button buttonaAddDivision;
-        private Button button1;
-        private Button button2;
+        private Button buttonAddDivision;
+        private Button buttonDeleteAll;
+        private Button buttonImport;
         private IContainer components = null;
 
         #endregion Vars
@@ -75,8 +75,7 @@ namespace DragRace
         public static DataTable fillComboBoxDivisioni()
         {
             string sqlCmd = @"Select ID_Division, Division FROM DIVISION";
-            DataTable dt = new DataTable();
-            dt = ClassGetDataTable.dt(sqlCmd);
+            DataTable dt = ClassGetDataTable.dt(sqlCmd);
             dt.Rows.Add("0", "All");
             DataView dv = dt.DefaultView;
             // The combo binds through the table's DefaultView, so this sort sets the order the
@@ -91,8 +90,7 @@ namespace DragRace
         public static DataTable fillComboBoxClass()
         {
             string sqlCmd = @"Select ID_Class, Class FROM Class";
-            DataTable dt = new DataTable();
-            dt = ClassGetDataTable.dt(sqlCmd);
+            DataTable dt = ClassGetDataTable.dt(sqlCmd);
             dt.Rows.Add("0", "All");
             DataView dv = dt.DefaultView;
             dv.Sort = "ID_Class asc";
@@ -215,7 +213,7 @@ namespace DragRace
             Close();
         }
 
-        private void buttonaAddDivision_Click(object sender, EventArgs e)
+        private void buttonAddDivision_Click(object sender, EventArgs e)
         {
             FormDivision divisioni = new FormDivision();
             divisioni.ShowDialog();
@@ -379,8 +377,7 @@ namespace DragRace
                                          id_titulli=(SELECT MAX(ID_TITULLI)
                                          FROM Titulli);";
 
-            object titulli = new object();
-            titulli = ClassAccessDbQueries.ExecuteScalar(sqlCmd);
+            object titulli = ClassAccessDbQueries.ExecuteScalar(sqlCmd);
             if (titulli == null)
             { titulli = string.Empty; }
             FormReportCompetitors.titulli = titulli.ToString();
@@ -388,8 +385,7 @@ namespace DragRace
                                      id_titulli=(SELECT MAX(ID_TITULLI)
                                      FROM Titulli);";
 
-            object dataGares = new object();
-            dataGares = ClassAccessDbQueries.ExecuteScalar(sqlCmd2);
+            object dataGares = ClassAccessDbQueries.ExecuteScalar(sqlCmd2);
             if (dataGares == null)
             {
                 dataGares = string.Empty;
@@ -400,7 +396,7 @@ namespace DragRace
             rtForm.ShowDialog();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void buttonDeleteAll_Click(object sender, EventArgs e)
         {
             try
             {
@@ -408,7 +404,7 @@ namespace DragRace
                 DialogResult dialogResult = MessageBox.Show("Do you want to Delete All Competitors ?!", "Darg Race", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.OK)
                 {
-                    ClassAccessDbQueries.ExecuteNonQuery(string.Format("DELETE FROM Competitors"));
+                    ClassAccessDbQueries.ExecuteNonQuery("DELETE FROM Competitors");
                     FillGridViewCompetitors();
                 }
             }
@@ -420,7 +416,7 @@ namespace DragRace
 
         #endregion Events
 
-        private void button2_Click(object sender, EventArgs e)
+        private void buttonImport_Click(object sender, EventArgs e)
         {
             string filePath = string.Empty;
             string fileExt = string.Empty;
@@ -434,14 +430,13 @@ namespace DragRace
                 {
                     try
                     {
-                        DataTable dtExcel = new DataTable();
-                        dtExcel = ReadExcel(filePath, fileExt);
+                        DataTable dtExcel = ReadExcel(filePath, fileExt);
                         InsertToDatabase(dtExcel);
                         FillGridViewCompetitors();
                     }
                     catch (Exception ex)
                     {
-                        MessageBox.Show(ex.Message.ToString());
+                        MessageBox.Show(ex.Message);
                     }
                 }
                 else
@@ -530,13 +525,13 @@ namespace DragRace
             DataGridViewCellStyle rowsStyle = new DataGridViewCellStyle();
             ComponentResourceManager resources = new ComponentResourceManager(typeof(FormCompetitors));
             groupBoxCompetitors = new GroupBox();
-            button1 = new Button();
+            buttonDeleteAll = new Button();
             buttonAddClass = new Button();
-            buttonaAddDivision = new Button();
+            buttonAddDivision = new Button();
             labelClass = new Label();
             comboBoxClass = new ComboBox();
             buttonExit = new Button();
-            label2 = new Label();
+            labelSearch = new Label();
             buttonExport = new Button();
             labelDivision = new Label();
             comboBoxDivisioni = new ComboBox();
@@ -548,7 +543,7 @@ namespace DragRace
             buttonDelete = new Button();
             textBoxSearch = new TextBox();
             buttonShto = new Button();
-            button2 = new Button();
+            buttonImport = new Button();
             groupBoxCompetitors.SuspendLayout();
             ((ISupportInitialize)dataGridViewGaruesit).BeginInit();
             SuspendLayout();
@@ -556,14 +551,14 @@ namespace DragRace
             // groupBoxCompetitors
             // 
             groupBoxCompetitors.BackColor = Color.FromArgb(232, 239, 247);
-            groupBoxCompetitors.Controls.Add(button2);
-            groupBoxCompetitors.Controls.Add(button1);
+            groupBoxCompetitors.Controls.Add(buttonImport);
+            groupBoxCompetitors.Controls.Add(buttonDeleteAll);
             groupBoxCompetitors.Controls.Add(buttonAddClass);
-            groupBoxCompetitors.Controls.Add(buttonaAddDivision);
+            groupBoxCompetitors.Controls.Add(buttonAddDivision);
             groupBoxCompetitors.Controls.Add(labelClass);
             groupBoxCompetitors.Controls.Add(comboBoxClass);
             groupBoxCompetitors.Controls.Add(buttonExit);
-            groupBoxCompetitors.Controls.Add(label2);
+            groupBoxCompetitors.Controls.Add(labelSearch);
             groupBoxCompetitors.Controls.Add(buttonExport);
             groupBoxCompetitors.Controls.Add(labelDivision);
             groupBoxCompetitors.Controls.Add(comboBoxDivisioni);
@@ -584,17 +579,17 @@ namespace DragRace
             groupBoxCompetitors.TabStop = false;
             groupBoxCompetitors.Text = "Competitors";
             // 
-            // button1
+            // buttonDeleteAll
             // 
-            button1.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            button1.ForeColor = Color.Black;
-            button1.Location = new Point(1017, 194);
-            button1.Name = "button1";
-            button1.Size = new Size(140, 63);
-            button1.TabIndex = 54;
-            button1.Text = " &Delete all Competitors!!!";
-            button1.UseVisualStyleBackColor = true;
-            button1.Click += new EventHandler(button1_Click);
+            buttonDeleteAll.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            buttonDeleteAll.ForeColor = Color.Black;
+            buttonDeleteAll.Location = new Point(1017, 194);
+            buttonDeleteAll.Name = "buttonDeleteAll";
+            buttonDeleteAll.Size = new Size(140, 63);
+            buttonDeleteAll.TabIndex = 54;
+            buttonDeleteAll.Text = " &Delete all Competitors!!!";
+            buttonDeleteAll.UseVisualStyleBackColor = true;
+            buttonDeleteAll.Click += new EventHandler(buttonDeleteAll_Click);
             // 
             // buttonAddClass
             // 
@@ -609,18 +604,18 @@ namespace DragRace
             buttonAddClass.Visible = false;
             buttonAddClass.Click += new EventHandler(buttonAddClass_Click);
             // 
-            // buttonaAddDivision
+            // buttonAddDivision
             // 
-            buttonaAddDivision.Font = new Font("Segoe UI", 14.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            buttonaAddDivision.ForeColor = Color.FromArgb(0, 0, 192);
-            buttonaAddDivision.Location = new Point(839, 0);
-            buttonaAddDivision.Name = "buttonaAddDivision";
-            buttonaAddDivision.Size = new Size(59, 34);
-            buttonaAddDivision.TabIndex = 52;
-            buttonaAddDivision.Text = "+";
-            buttonaAddDivision.UseVisualStyleBackColor = true;
-            buttonaAddDivision.Visible = false;
-            buttonaAddDivision.Click += new EventHandler(buttonaAddDivision_Click);
+            buttonAddDivision.Font = new Font("Segoe UI", 14.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            buttonAddDivision.ForeColor = Color.FromArgb(0, 0, 192);
+            buttonAddDivision.Location = new Point(839, 0);
+            buttonAddDivision.Name = "buttonAddDivision";
+            buttonAddDivision.Size = new Size(59, 34);
+            buttonAddDivision.TabIndex = 52;
+            buttonAddDivision.Text = "+";
+            buttonAddDivision.UseVisualStyleBackColor = true;
+            buttonAddDivision.Visible = false;
+            buttonAddDivision.Click += new EventHandler(buttonAddDivision_Click);
             // 
             // labelClass
             // 
@@ -655,16 +650,16 @@ namespace DragRace
             buttonExit.UseVisualStyleBackColor = true;
             buttonExit.Click += new EventHandler(buttonExit_Click);
             // 
-            // label2
+            // labelSearch
             // 
-            label2.AutoSize = true;
-            label2.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            label2.ForeColor = Color.FromArgb(0, 0, 192);
-            label2.Location = new Point(6, 26);
-            label2.Name = "label2";
-            label2.Size = new Size(183, 17);
-            label2.TabIndex = 48;
-            label2.Text = "Search by Name or Number:";
+            labelSearch.AutoSize = true;
+            labelSearch.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            labelSearch.ForeColor = Color.FromArgb(0, 0, 192);
+            labelSearch.Location = new Point(6, 26);
+            labelSearch.Name = "labelSearch";
+            labelSearch.Size = new Size(183, 17);
+            labelSearch.TabIndex = 48;
+            labelSearch.Text = "Search by Name or Number:";
             // 
             // buttonExport
             // 
@@ -822,17 +817,17 @@ namespace DragRace
             buttonShto.UseVisualStyleBackColor = true;
             buttonShto.Click += new EventHandler(buttonShto_Click);
             // 
-            // button2
+            // buttonImport
             // 
-            button2.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
-            button2.ForeColor = Color.FromArgb(0, 0, 192);
-            button2.Location = new Point(1020, 484);
-            button2.Name = "button2";
-            button2.Size = new Size(140, 35);
-            button2.TabIndex = 55;
-            button2.Text = "&Import from Excel";
-            button2.UseVisualStyleBackColor = true;
-            button2.Click += new EventHandler(button2_Click);
+            buttonImport.Font = new Font("Segoe UI", 9.75F, FontStyle.Bold, GraphicsUnit.Point, 0);
+            buttonImport.ForeColor = Color.FromArgb(0, 0, 192);
+            buttonImport.Location = new Point(1020, 484);
+            buttonImport.Name = "buttonImport";
+            buttonImport.Size = new Size(140, 35);
+            buttonImport.TabIndex = 55;
+            buttonImport.Text = "&Import from Excel";
+            buttonImport.UseVisualStyleBackColor = true;
+            buttonImport.Click += new EventHandler(buttonImport_Click);
             // 
             // FormCompetitors
             // 

@@ -22,7 +22,7 @@ namespace DragRace.Tests
                 grid.CurrentCell = grid.Rows[1].Cells["Name"];
                 Ui.Press(competitors, "buttonDelete");
                 Assert.Equal(new object[] { "Ana", "Cid" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Name"].Value));
-                Ui.Press(competitors, "button1");
+                Ui.Press(competitors, "buttonDeleteAll");
                 Assert.Equal(0, grid.Rows.Count);
                 competitors.Close();
             },

@@ -30,7 +30,7 @@ namespace DragRace.Tests
             Ui.Run(() => new FormCompetitors().ShowDialog(),
                 competitors =>
                 {
-                    Ui.Press(competitors, "button2");
+                    Ui.Press(competitors, "buttonImport");
                     Assert.Equal(6, Ui.Get<DataGridView>(competitors, "dataGridViewGaruesit").Rows.Count);
                     competitors.Close();
                 },
