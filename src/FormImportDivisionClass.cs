@@ -49,14 +49,11 @@ namespace DragRace
         {
             string SqlQuery = "Select Division, Division, SortOrder FROM DIVISION ORDER BY SortOrder";
 
-            DataTable dt = new DataTable();
-
-            dt = ClassGetDataTable.dt(SqlQuery);
+            DataTable dt = ClassGetDataTable.dt(SqlQuery);
             DataView dv = dt.DefaultView;
             // A bound DataTable is shown through its DefaultView, so this sort is what the combo
-            // box uses. dv.Table hands back the same table with its rows unsorted.
+            // box uses.
             dv.Sort = "SortOrder asc";
-            dt = dv.Table;
 
             return dt;
 
@@ -67,15 +64,12 @@ namespace DragRace
         {
             string SqlQuery = "SELECT Class, Class, SortOrder FROM Class Order by SortOrder";
 
-            DataTable dt = new DataTable();
-
-            dt = ClassGetDataTable.dt(SqlQuery);
+            DataTable dt = ClassGetDataTable.dt(SqlQuery);
             // This is the all-classes row: its value "%" is a LIKE wildcard and its text is "All".
             // SortOrder 0 puts it ahead of classes with a higher SortOrder.
             dt.Rows.Add("%", "All","0");
             DataView dv = dt.DefaultView;
             dv.Sort = "SortOrder asc";
-            dt = dv.Table;
 
             return dt;
         }
@@ -85,8 +79,8 @@ namespace DragRace
         private void buttonOK_Click(object sender, System.EventArgs e)
         //Butoni OK i cili nisë me importu klasat e caktuara
         {
-            string DVDiv;            //Ndryshorja DVDiv  - ruan Id e Divisionit
-            string DVKlasa;          //Ndryshorja DVClass  - ruan Id e Klases
+            string DVDiv;            //Ndryshorja DVDiv  - ruan emrin e Divisionit
+            string DVKlasa;          //Ndryshorja DVKlasa  - ruan emrin e Klases
             string DVClassB;
             
             System.Data.DataRowView dr1 =
@@ -164,10 +158,10 @@ namespace DragRace
         private void UpdejtoDataGridViewDivisiniKlasa()
         {
 
-            string DVDiv;            //Ndryshorja DVDiv  - ruan Id e Divisionit
-            string DVClass;          //Ndryshorja DVClass  - ruan Id e Klases
+            string DVDiv;            //Ndryshorja DVDiv  - ruan emrin e Divisionit
+            string DVClass;          //Ndryshorja DVClass  - ruan emrin e Klases
 
-            //Merr IDDivisionin
+            //Merr Divisionin
             System.Data.DataRowView dr1 =
             (System.Data.DataRowView)comboBoxDivisioni.SelectedItem;
 
@@ -175,7 +169,7 @@ namespace DragRace
             DVDiv = dr1[0].ToString();
 
 
-            //Merr IDClassin
+            //Merr Klasen
             System.Data.DataRowView dr2 =
             (System.Data.DataRowView)comboBoxKlasat.SelectedItem;
 
@@ -277,7 +271,7 @@ namespace DragRace
             dataGridViewDivisioniKlasa.Columns["Bibo"].Width = 70;
             dataGridViewDivisioniKlasa.Columns["Name"].Width = 170;
             dataGridViewDivisioniKlasa.Columns["RunTime"].Width = 70;
-            dataGridViewDivisioniKlasa.Columns["Class"].Width = 120; ;
+            dataGridViewDivisioniKlasa.Columns["Class"].Width = 120;
             dataGridViewDivisioniKlasa.Columns["Division"].Width = 120;
             dataGridViewDivisioniKlasa.Columns["Marke"].HeaderText = "Make";
             dataGridViewDivisioniKlasa.Columns["Marke"].Width = 120;
@@ -319,7 +313,7 @@ namespace DragRace
 
             try
             {
-                string query = string.Format(@"Delete from ListaStartuese");
+                string query = @"Delete from ListaStartuese";
 
                 ClassAccessDbQueries.ExecuteNonQuery(query);
             }
