@@ -68,9 +68,8 @@ namespace DragRace
 
         public static DataTable fillComboBoxDivisioni()
         {
-            string str = string.Format("Select ID_Division, Division FROM DIVISION");
-            DataTable dataTable = new DataTable();
-            dataTable = ClassGetDataTable.dt(str);
+            string sqlCmd = "Select ID_Division, Division FROM DIVISION";
+            DataTable dataTable = ClassGetDataTable.dt(sqlCmd);
             DataView defaultView = dataTable.DefaultView;
             // This sorts the DefaultView, which is what a bound DataTable shows, so items appear
             // in ID order.
@@ -80,9 +79,8 @@ namespace DragRace
 
         public static DataTable fillcomboBoxKlasat()
         {
-            string str = string.Format("Select ID_Class, Class FROM Class");
-            DataTable dataTable = new DataTable();
-            dataTable = ClassGetDataTable.dt(str);
+            string sqlCmd = "Select ID_Class, Class FROM Class";
+            DataTable dataTable = ClassGetDataTable.dt(sqlCmd);
             DataView defaultView = dataTable.DefaultView;
             defaultView.Sort = "ID_Class asc";
             return dataTable;
@@ -103,19 +101,19 @@ namespace DragRace
                 {
                     // Both combo boxes need a selected item: this cast runs before the try, so an
                     // empty table throws outside it.
-                    DataRow row = ((DataRowView)this.comboBoxKlasat.SelectedItem).Row;
-                    DataRow row1 = ((DataRowView)this.comboBoxDivisioni.SelectedItem).Row;
+                    DataRow rowKlasa = ((DataRowView)this.comboBoxKlasat.SelectedItem).Row;
+                    DataRow rowDivisioni = ((DataRowView)this.comboBoxDivisioni.SelectedItem).Row;
                     try
                     {
-                        string str8 = "N";
+                        string fitues = "N";
                         if (this.checkBoxFitues.Checked)
                         {
-                            str8 = "Y";
+                            fitues = "Y";
                         }
                         // Column 1 holds the names, so the names are stored in Divisioni and
                         // Klasa. Fitues is stored as "Y" or "N".
-                        string str = string.Format("INSERT INTO ListaStartuese (Nr,Divisioni,Klasa,ID_Titulli,TT,Fitues,Raundi) VALUES ('{0}','{1}','{2}','{3}','{4}','{5}','{6}');", new object[] { EscapeSql(this.textBoxNr.Text), EscapeSql(row1.ItemArray[1].ToString()), EscapeSql(row.ItemArray[1].ToString()), EscapeSql(this.idTitulli), EscapeSql(this.textBoxTT.Text), str8, EscapeSql(this.textBoxRaundi.Text) });
-                        ClassAccessDbQueries.ExecuteNonQuery(str);
+                        string query = string.Format("INSERT INTO ListaStartuese (Nr,Divisioni,Klasa,ID_Titulli,TT,Fitues,Raundi) VALUES ('{0}','{1}','{2}','{3}','{4}','{5}','{6}');", new object[] { EscapeSql(this.textBoxNr.Text), EscapeSql(rowDivisioni.ItemArray[1].ToString()), EscapeSql(rowKlasa.ItemArray[1].ToString()), EscapeSql(this.idTitulli), EscapeSql(this.textBoxTT.Text), fitues, EscapeSql(this.textBoxRaundi.Text) });
+                        ClassAccessDbQueries.ExecuteNonQuery(query);
                         this.Close();
                     }
                     catch (Exception)
@@ -125,20 +123,20 @@ namespace DragRace
                 }
                 else
                 {
-                    DataRow dataRow = ((DataRowView)this.comboBoxKlasat.SelectedItem).Row;
-                    DataRow row2 = ((DataRowView)this.comboBoxDivisioni.SelectedItem).Row;
+                    DataRow rowKlasa = ((DataRowView)this.comboBoxKlasat.SelectedItem).Row;
+                    DataRow rowDivisioni = ((DataRowView)this.comboBoxDivisioni.SelectedItem).Row;
                     try
                     {
-                        string str9 = "N";
+                        string fitues = "N";
                         if (this.checkBoxFitues.Checked)
                         {
-                            str9 = "Y";
+                            fitues = "Y";
                         }
                         // The id is parsed to a long so the unquoted WHERE value is always a plain
                         // integer; a null or non-numeric id throws here and lands in the catch.
                         string idListe = long.Parse(this.idListaStartuese, NumberStyles.Integer, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
-                        string str1 = string.Format("UPDATE ListaStartuese SET\r\n                                                                Nr='{0}',\r\n                                                                Divisioni='{1}',\r\n                                                                Klasa='{2}',\r\n                                                                ID_Titulli='{3}',\r\n                                                                TT='{4}',\r\n                                                                Fitues='{5}',\r\n                                                                Raundi ='{6}'   \r\n                                                                WHERE ID_ListaStartuse={7}", new object[] { EscapeSql(this.textBoxNr.Text), EscapeSql(row2.ItemArray[1].ToString()), EscapeSql(dataRow.ItemArray[1].ToString()), EscapeSql(this.idTitulli), EscapeSql(this.textBoxTT.Text), str9, EscapeSql(this.textBoxRaundi.Text), idListe });
-                        ClassAccessDbQueries.ExecuteNonQuery(str1);
+                        string query = string.Format("UPDATE ListaStartuese SET\r\n                                                                Nr='{0}',\r\n                                                                Divisioni='{1}',\r\n                                                                Klasa='{2}',\r\n                                                                ID_Titulli='{3}',\r\n                                                                TT='{4}',\r\n                                                                Fitues='{5}',\r\n                                                                Raundi ='{6}'   \r\n                                                                WHERE ID_ListaStartuse={7}", new object[] { EscapeSql(this.textBoxNr.Text), EscapeSql(rowDivisioni.ItemArray[1].ToString()), EscapeSql(rowKlasa.ItemArray[1].ToString()), EscapeSql(this.idTitulli), EscapeSql(this.textBoxTT.Text), fitues, EscapeSql(this.textBoxRaundi.Text), idListe });
+                        ClassAccessDbQueries.ExecuteNonQuery(query);
                         this.Close();
                     }
                     catch (Exception exception)
