@@ -25,8 +25,8 @@ namespace DragRace
     private TextBox textBoxRaundi;
     private Label labelNumri;
     private Label labelNumriGarusve;
-    private Label label6;
-    private Label label4;
+    private Label labelKlasa;
+    private Label labelDivisioni;
     private TextBox textBoxKlasa;
     private TextBox textBoxDivisioni;
     private Button buttonDalja;
@@ -84,7 +84,7 @@ namespace DragRace
         sqlConnection.ConnectionString = ConfigurationManager.ConnectionStrings["ConnectionString"].ConnectionString;
 
         SQLiteCommand cmd =
-            new SQLiteCommand(string.Format(@"SELECT 
+            new SQLiteCommand(@"SELECT 
                                                                   ID_LACKYWINNER,
                                                                   Numri, 
                                                                   Emri,
@@ -93,7 +93,7 @@ namespace DragRace
                                                                   Raundi,
                                                                   IS_DELETED
                                                                   FROM LuckyWinners lw
-                                                                  ORDER BY ID_LACKYWINNER  desc", div, klasa, raundi), sqlConnection);
+                                                                  ORDER BY ID_LACKYWINNER  desc", sqlConnection);
         SQLiteDataAdapter adapt = new SQLiteDataAdapter(cmd);
         DataTable dt = new DataTable();
         adapt.Fill(dt);
@@ -170,8 +170,8 @@ namespace DragRace
       {
         // With no cell selected, SelectedCells[0] throws and the catch reports it. Only the row of
         // the first selected cell is acted on.
-        int rundi = this.dataGridViewLackyWinner.SelectedCells[0].RowIndex;
-        string id = this.dataGridViewLackyWinner.Rows[rundi].Cells[0].Value.ToString();
+        int row = this.dataGridViewLackyWinner.SelectedCells[0].RowIndex;
+        string id = this.dataGridViewLackyWinner.Rows[row].Cells[0].Value.ToString();
         object dataCompetitorScalar = ClassAccessDbQueries.ExecuteScalar(
                         "SELECT [Emri]||' me numer: '||[Numri]  FROM LuckyWinners WHERE ID_LACKYWINNER=" + id);
         // When no row matches, the prompt is still shown with an empty name.
@@ -210,8 +210,8 @@ namespace DragRace
     {
       try
       {
-        int rundi = this.dataGridViewLackyWinner.SelectedCells[0].RowIndex;
-        string lackyWinnerId = this.dataGridViewLackyWinner.Rows[rundi].Cells["ID_LACKYWINNER"].Value.ToString();
+        int row = this.dataGridViewLackyWinner.SelectedCells[0].RowIndex;
+        string lackyWinnerId = this.dataGridViewLackyWinner.Rows[row].Cells["ID_LACKYWINNER"].Value.ToString();
         // The id reaches the dialog through a static field, which is set before the dialog is
         // created.
         FormLuckyWinnerAdd.idLackyWinner = lackyWinnerId;
@@ -262,8 +262,8 @@ namespace DragRace
         this.textBoxRaundi = new System.Windows.Forms.TextBox();
         this.labelNumri = new System.Windows.Forms.Label();
         this.labelNumriGarusve = new System.Windows.Forms.Label();
-        this.label6 = new System.Windows.Forms.Label();
-        this.label4 = new System.Windows.Forms.Label();
+        this.labelKlasa = new System.Windows.Forms.Label();
+        this.labelDivisioni = new System.Windows.Forms.Label();
         this.textBoxKlasa = new System.Windows.Forms.TextBox();
         this.textBoxDivisioni = new System.Windows.Forms.TextBox();
         this.buttonDalja = new System.Windows.Forms.Button();
@@ -333,27 +333,27 @@ namespace DragRace
         this.labelNumriGarusve.TabIndex = 115;
         this.labelNumriGarusve.Text = "Number of Competitors:";
         // 
-        // label6
+        // labelKlasa
         // 
-        this.label6.AutoSize = true;
-        this.label6.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold);
-        this.label6.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-        this.label6.Location = new System.Drawing.Point(244, 3);
-        this.label6.Name = "label6";
-        this.label6.Size = new System.Drawing.Size(46, 19);
-        this.label6.TabIndex = 114;
-        this.label6.Text = "Class:";
+        this.labelKlasa.AutoSize = true;
+        this.labelKlasa.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold);
+        this.labelKlasa.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
+        this.labelKlasa.Location = new System.Drawing.Point(244, 3);
+        this.labelKlasa.Name = "labelKlasa";
+        this.labelKlasa.Size = new System.Drawing.Size(46, 19);
+        this.labelKlasa.TabIndex = 114;
+        this.labelKlasa.Text = "Class:";
         // 
-        // label4
+        // labelDivisioni
         // 
-        this.label4.AutoSize = true;
-        this.label4.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold);
-        this.label4.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
-        this.label4.Location = new System.Drawing.Point(8, 5);
-        this.label4.Name = "label4";
-        this.label4.Size = new System.Drawing.Size(66, 19);
-        this.label4.TabIndex = 113;
-        this.label4.Text = "Division:";
+        this.labelDivisioni.AutoSize = true;
+        this.labelDivisioni.Font = new System.Drawing.Font("Segoe UI", 10F, System.Drawing.FontStyle.Bold);
+        this.labelDivisioni.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(0)))), ((int)(((byte)(192)))));
+        this.labelDivisioni.Location = new System.Drawing.Point(8, 5);
+        this.labelDivisioni.Name = "labelDivisioni";
+        this.labelDivisioni.Size = new System.Drawing.Size(66, 19);
+        this.labelDivisioni.TabIndex = 113;
+        this.labelDivisioni.Text = "Division:";
         // 
         // textBoxKlasa
         // 
@@ -455,8 +455,8 @@ namespace DragRace
         this.Controls.Add(this.textBoxRaundi);
         this.Controls.Add(this.labelNumri);
         this.Controls.Add(this.labelNumriGarusve);
-        this.Controls.Add(this.label6);
-        this.Controls.Add(this.label4);
+        this.Controls.Add(this.labelKlasa);
+        this.Controls.Add(this.labelDivisioni);
         this.Controls.Add(this.textBoxKlasa);
         this.Controls.Add(this.textBoxDivisioni);
         this.Controls.Add(this.buttonDalja);
